@@ -58,14 +58,14 @@ namespace Game.GameAchievements
 			// Scans every active object under the slider's root, not just this entry, so all
 			// matching labels on that canvas change, including other entries and headings. Labels
 			// on inactive objects, such as the container hidden just above, are skipped.
-			Transform[] transform = StatusSlider.transform.root.GetComponentsInChildren<Transform>();
+			Transform[] transforms = StatusSlider.transform.root.GetComponentsInChildren<Transform>();
 
 
-			for (int i = 0; i < transform.Length; i++)
+			for (int i = 0; i < transforms.Length; i++)
 			{
-				if (transform[i].GetComponent<Text>())
+				if (transforms[i].GetComponent<Text>())
 				{
-					Text text = transform[i].GetComponent<Text>();
+					Text text = transforms[i].GetComponent<Text>();
 
 					// Matches are exact and case-sensitive. A label that has already been replaced
 					// no longer matches, so calling this again leaves it as is.
